@@ -84,6 +84,19 @@ public class queuemanger_mainmenu_commands : mainmenu_commands
     return 0x80000000;
   }
 
+  /// <summary>
+  /// Opens the queue manager window when none is open.
+  /// </summary>
+  public void execute(uint p_index)
+  {
+    if (!ManagerWin.instanceExists)
+    {
+      ManagerWin.instance = new ManagerWin();
+      ManagerWin.instance.Show();
+    }
+    return;
+  }
+
   #endregion
 }
 
