@@ -68,7 +68,7 @@ public class queuemanger_queue_callback : playback_queue_callback
 
 #endregion playback_queue_callback
 
-#region queuemanager_init
+#region mainmenu_commands
 
 public class queuemanger_mainmenu_commands : mainmenu_commands
 {
