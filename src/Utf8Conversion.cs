@@ -16,7 +16,7 @@ internal class Utf8Conversion
   internal static unsafe string convertUTF8toUTF16(SByte* src)
   {
     int length = 0;
-    /// Make a maximum search of 2^16 bytes.
+    // Make a maximum search of 2^16 bytes.
     const int MAX = 65536;
     for (int t = 0; t < MAX; t++)
     {
