@@ -34,8 +34,7 @@ internal class Utf8Conversion
     }
     // The default UTF8Encoding replaces invalid bytes with U+FFFD rather than throwing.
     UTF8Encoding encoding = new UTF8Encoding();
-    string value = encoding.GetString(bytes);
-    return value;
+    return encoding.GetString(bytes);
   }
 
   #endregion static methods
